@@ -2624,12 +2624,12 @@ namespace automlib
                 if (depen == 1)
                 {
                     est = "1500";
-                    if (estadopersonalfinalano == "15CasadoRindeSeparado") { est = "750"; }
+                    if (estadopersonalfinalano == "5CasadoRindeSeparado") { est = "750"; }
                 }
                 if (depen > 1)
                 {
                     est = "3000";
-                    if (estadopersonalfinalano == "15CasadoRindeSeparado") { est = "1500"; }
+                    if (estadopersonalfinalano == "5CasadoRindeSeparado") { est = "1500"; }
                 }
                 return est;
             }
@@ -2644,12 +2644,12 @@ namespace automlib
                 if (depen == 1)
                 {
                     est = "600";
-                    if (estadopersonalfinalano == "15CasadoRindeSeparado") { est = "300"; }
+                    if (estadopersonalfinalano == "5CasadoRindeSeparado") { est = "300"; }
                 }
                 if (depen > 1)
                 {
                     est = "1200";
-                    if (estadopersonalfinalano == "15CasadoRindeSeparado") { est = "600"; }
+                    if (estadopersonalfinalano == "5CasadoRindeSeparado") { est = "600"; }
                 }
                 return est;
             }
@@ -2664,12 +2664,12 @@ namespace automlib
                 if (depen == 1)
                 {
                     est = "1500";
-                    if (estadopersonalfinalano == "15CasadoRindeSeparado") { est = "750"; }
+                    if (estadopersonalfinalano == "5CasadoRindeSeparado") { est = "750"; }
                 }
                 if (depen > 1)
                 {
                     est = "3000";
-                    if (estadopersonalfinalano == "15CasadoRindeSeparado") { est = "1500"; }
+                    if (estadopersonalfinalano == "5CasadoRindeSeparado") { est = "1500"; }
                 }
                 return est;
             }

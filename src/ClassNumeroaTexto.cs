@@ -33,7 +33,7 @@ namespace automlib
 
                 // inputInt picks the starting case in the switch and must be the digit count of
                 // the whole part. Over 5 gives the limit message.
-                var inputInt = c.tranformacadeainte(inputArgument);
+                var inputInt = inputArgument.Trim().Length;
 
                 // Convert.ToInt32 throws on text that is not numeric, including an empty whole
                 // part such as ".50".
@@ -321,7 +321,7 @@ namespace automlib
                                         output = output + "Thirty ";
                                         goto If_caso4;
                                     case 4:
-                                        output = output + "Fourty ";
+                                        output = output + "Forty ";
                                         goto If_caso4;
                                     case 5:
                                         output = output + "Fifty ";
@@ -535,7 +535,7 @@ namespace automlib
                                     output = output + " Quinientos";
                                     goto If_caso2;
                                 case 6:
-                                    output = output + " Seisciento";
+                                    output = output + " Seiscientos";
                                     goto If_caso2;
                                 case 7:
                                     output = output + " Setecientos";
@@ -620,10 +620,10 @@ namespace automlib
                                                 output = output + " Catorce mil";
                                                 goto If_caso3;
                                             case 5:
-                                                output = output + " Quincemil mil";
+                                                output = output + " Quince mil";
                                                 goto If_caso3;
                                             case 6:
-                                                output = output + " Dieseis mil";
+                                                output = output + " Dieciseis mil";
                                                 goto If_caso3;
                                             case 7:
                                                 output = output + " Diecisiete mil";
@@ -635,7 +635,7 @@ namespace automlib
                                                 output = output + " Diecinueve mil";
                                                 goto If_caso3;
                                             case 0:
-                                                output = output + " Dies mil";
+                                                output = output + " Diez mil";
                                                 goto If_caso3;
                                         }
                                         break;
@@ -643,7 +643,7 @@ namespace automlib
                                         output = output + "Veinte  ";
                                         goto If_caso4;
                                     case 3:
-                                        output = output + "Trenta  ";
+                                        output = output + "Treinta  ";
                                         goto If_caso4;
                                     case 4:
                                         output = output + "Cuarenta  ";

@@ -427,6 +427,13 @@ namespace automlib
                 string fechaentrac;
                 fechaentrac = "";
 
+                DateTime tiempo = DateTime.Now;
+                string diax = tiempo.DayOfYear.ToString().PadLeft(3, '0');
+                string añox = tiempo.Year.ToString();
+
+                fechaentrac = añox;
+                fechaentrac += diax;
+
                 return fechaentrac;
             }
 
@@ -753,8 +760,7 @@ namespace automlib
                             }
                             if ((parmesbajo == parmesprueba) && (parmesalto == parmesprueba))
                             {
-                                if (pardiabajo <= pardiaprueba) { todaslasvermay = true; }
-                                if (pardiaalto >= pardiaprueba) { todaslasvermay = true; }
+                                todaslasvermay = (pardiabajo <= pardiaprueba) && (pardiaalto >= pardiaprueba);
                             }
                             if (parmesalto < parmesprueba) { todaslasvermay = false; }
                         }

@@ -890,7 +890,7 @@ namespace automlib
                         break;
                     case "Vega Baja":
                         //ok
-                        CodigopuebloCrim = "9";
+                        CodigopuebloCrim = "09";
                         TipoContriFinancieroPat = ".015";
                         TipoContributivoCrim = "8.33";
                         TipoContributivoaExportarOtroPat = ".005";
@@ -1707,7 +1707,7 @@ namespace automlib
             arnaics.Add("532210 Consumer Electronics and Appliances Rental");
             arnaics.Add("532220 Formal Wear and Costume Rental");
             arnaics.Add("532230 Video Tape and Disc Rental");
-            arnaics.Add("53229O ther Consumer Goods Rental");
+            arnaics.Add("53229 Other Consumer Goods Rental");
             arnaics.Add("532291 Home Health Equipment Rental");
             arnaics.Add("532310 General Rental Centers");
             arnaics.Add("532400 Commercial and Industrial Machinery and Equipment Rental and Leasing");

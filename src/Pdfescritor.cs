@@ -222,7 +222,7 @@ namespace automlib
 
                 }
 
-                sr2 = string.Format("{0} {1} {2} {3} {4} {5} Tm\r\n", radianes[0], radianes[1], radianes[2], radianes[3], lado.ToString("G"), altura.ToString("G"));
+                sr2 = string.Format("{0:0.######} {1:0.######} {2:0.######} {3:0.######} {4} {5} Tm\r\n", radianes[0], radianes[1], radianes[2], radianes[3], lado.ToString("G"), altura.ToString("G"));
                 FileStreamWrite(outFileStream, sr2);
                 str1 = str1 + sr2;
                 sri = "(" + sr + ") Tj\n";
@@ -275,25 +275,25 @@ namespace automlib
                 FileStreamWrite(outFileStream, str1);
                 objectID = ObjetoLabeltamanoDelTexto;
                 totall = totall + str1;
-                str1 = "\nxref\n";
+                // The number printed after startxref is the offset of the "xref" keyword.
+                start_xref = outFileStream.Length;
+                str1 = "xref\n";
                 FileStreamWrite(outFileStream, str1);
                 totall = totall + str1;
-                // The number printed after startxref is the file length at this point.
-                start_xref = outFileStream.Length;
-                str1 = string.Format("0 {0} \r\n", objectID);
+                str1 = string.Format("0 {0}\r\n", objectID + 1);
 
                 FileStreamWrite(outFileStream, str1);
                 totall = totall + str1;
-                int IDObjeto = objectID;
+                int IDObjeto = 1;
                 str1 = "0000000000 65535 f \n";
 
                 FileStreamWrite(outFileStream, str1);
                 totall = totall + str1;
-                for (ctr = 1; ctr < objectID; ctr++)
+                for (ctr = 1; ctr <= objectID; ctr++)
                 {
                     // Writes the recorded offsets in insertion order, one line per entry in
                     // bitoofsetdeRftablaEmpesandoobjeto.
-                    str1 = string.Format("{0} 00000 n \r\n", bitoofsetdeRftablaEmpesandoobjeto[ctr - 1].ToString());
+                    str1 = string.Format("{0} 00000 n\r\n", bitoofsetdeRftablaEmpesandoobjeto[ctr - 1].ToString());
                     FileStreamWrite(outFileStream, str1);
                     totall = totall + str1;
                     IDObjeto++;

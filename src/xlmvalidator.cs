@@ -40,6 +40,16 @@ namespace automlib
             {
                 XmlTextReader tread = new XmlTextReader(filetuchek);
                 XmlValidatingReader r = new XmlValidatingReader(tread);
+                r.ValidationEventHandler += new ValidationEventHandler(eventodevalidacionerr);
+                try
+                {
+                    while (r.Read()) { }
+                }
+                finally
+                {
+                    r.Close();
+                    tread.Close();
+                }
 
             }
             catch (XmlSchemaException errores)
