@@ -57,8 +57,9 @@ namespace automlib.Tests
             Assert.Contains(@"(Planilla \(2026\)) Tj", texto);
             if (File.Exists("/usr/bin/qpdf"))
             {
-                Assert.Equal("0:", Corre("qpdf", "--check \"" + archivo + "\"").Substring(0, 2));
-                Assert.DoesNotContain("WARNING", Corre("qpdf", "--check \"" + archivo + "\""));
+                string revision = Corre("qpdf", "--check \"" + archivo + "\"");
+                Assert.Equal("0:", revision.Substring(0, 2));
+                Assert.DoesNotContain("WARNING", revision);
             }
             if (File.Exists("/usr/bin/pdftotext"))
             {
