@@ -423,9 +423,8 @@ namespace automlib
                         TOTAL = S * 0.07;
                         JG = (long)TOTAL;
                     }
-                    // Example: S = 20000 gives (20000 − 17000) × 0.14 + 1190 = 1610. The tests are
-                    // strict, so an income of exactly 30000 or 50000 falls in no band and leaves
-                    // JG at 0.
+                    // Example: S = 20000 gives (20000 − 17000) × 0.14 + 1190 = 1610. Each band
+                    // holds its lower limit, so an income of exactly 30000 gives 3010.
                     if (S > 17000.00 && S < 30000.00)
                     { 
                         TOTAL = S - 17000.00;      
@@ -433,14 +432,14 @@ namespace automlib
                         TOTAL = TOTAL + 1190;
                         JG = (long)TOTAL;
                     }
-                    if (S > 30000.00 && S < 50000.00)
+                    if (S >= 30000.00 && S < 50000.00)
                     {
                         TOTAL = S - 30000.00;
                         TOTAL = TOTAL * .25;
                         TOTAL = TOTAL + 3010;
                         JG = (long)TOTAL;
                     }
-                    if (S > 50000.00) //S Mayor de 50,000.00 
+                    if (S >= 50000.00) //S Mayor de 50,000.00 
                     {
                         TOTAL = S - 50000.00;
                         TOTAL = TOTAL * .33;
@@ -466,14 +465,14 @@ namespace automlib
                         TOTAL = TOTAL + 595;
                         JG = (long)TOTAL;
                     }
-                    if (S > 15000.00 && S < 25000.00)
+                    if (S >= 15000.00 && S < 25000.00)
                     {
                         TOTAL = S - 15000.00;
                         TOTAL = TOTAL * .25;
                         TOTAL = TOTAL + 1505;
                         JG = (long)TOTAL;
                     }
-                    if (S > 25000.00)
+                    if (S >= 25000.00)
                     {
                         TOTAL = S - 25000.00;
                         TOTAL = TOTAL * .33;
@@ -507,8 +506,8 @@ namespace automlib
                     TOTAL = S * 0.18;
                     JG = (long)TOTAL;
                 }
-                // Example: S = 15000 gives 5000 × 0.20 + 1800 = 2800. Each band excludes both of
-                // its limits, so an income exactly equal to a limit above 10000 returns 0.
+                // Example: S = 15000 gives 5000 × 0.20 + 1800 = 2800. From 20000 up each band
+                // holds its lower limit, so 20000 gives 3800.
                 if (S > 10000 && S < 20000)
                 {
                     TOTAL = S - 10000;
@@ -516,91 +515,91 @@ namespace automlib
                     TOTAL = TOTAL + 1800;
                     JG = (long)TOTAL;
                 }
-                if (S > 20000 && S < 40000)
+                if (S >= 20000 && S < 40000)
                 {
                     TOTAL = S - 20000 ;
                     TOTAL = TOTAL * .22;
                     TOTAL = TOTAL + 3800;
                     JG = (long)TOTAL;
                 }
-                if (S > 40000 && S < 60000)
+                if (S >= 40000 && S < 60000)
                 {
                     TOTAL = S - 40000 ;
                     TOTAL = TOTAL * .24;
                     TOTAL = TOTAL + 8200;
                     JG = (long)TOTAL;
                 }
-                if (S > 60000 && S < 80000)
+                if (S >= 60000 && S < 80000)
                 {
                     TOTAL = S - 60000 ;
                     TOTAL = TOTAL * .26;
                     TOTAL = TOTAL + 13000;
                     JG = (long)TOTAL;
                 }
-                if (S > 80000 && S < 100000)
+                if (S >= 80000 && S < 100000)
                 {
                     TOTAL = S - 80000;
                     TOTAL = TOTAL * .28;
                     TOTAL = TOTAL + 18200;
                     JG = (long)TOTAL;
                 }
-               if (S > 100000 && S < 150000)
+               if (S >= 100000 && S < 150000)
                 {
                     TOTAL = S - 100000;
                     TOTAL = TOTAL * .30;
                     TOTAL = TOTAL + 23800;
                     JG = (long)TOTAL;
                 }
-                if (S > 150000 && S < 250000)
+                if (S >= 150000 && S < 250000)
                 {
                     TOTAL = S - 150000;
                     TOTAL = TOTAL * .32;
                     TOTAL = TOTAL + 38800;
                     JG = (long)TOTAL;
                 }
-                if (S > 250000 && S < 500000)
+                if (S >= 250000 && S < 500000)
                 {
                     TOTAL = S - 250000;
                     TOTAL = TOTAL * .34;
                     TOTAL = TOTAL + 70800;
                     JG = (long)TOTAL;
                 }
-                if (S > 500000 && S < 750000)
+                if (S >= 500000 && S < 750000)
                 {
                     TOTAL = S - 500000;
                     TOTAL = TOTAL * .37;
                     TOTAL = TOTAL + 155800;
                     JG = (long)TOTAL;
                 }
-                if (S > 750000 && S < 1000000) 
+                if (S >= 750000 && S < 1000000) 
                 {
                     TOTAL = S - 750000;
                     TOTAL = TOTAL * .39;
                     TOTAL = TOTAL + 248300;
                     JG = (long)TOTAL;
                 }
-                if (S > 1000000 && S < 1250000) 
+                if (S >= 1000000 && S < 1250000) 
                 {
                     TOTAL = S - 1000000;
                     TOTAL = TOTAL * .41;
                     TOTAL = TOTAL + 345800;
                     JG = (long)TOTAL;
                 }
-                if (S > 1250000 && S < 1500000) 
+                if (S >= 1250000 && S < 1500000) 
                 {
                     TOTAL = S - 1250000;
                     TOTAL = TOTAL * .43;
                     TOTAL = TOTAL + 448300;
                     JG = (long)TOTAL;
                 }
-                if (S > 1500000 && S < 2000000) 
+                if (S >= 1500000 && S < 2000000) 
                 {
                     TOTAL = S - 1500000;
                     TOTAL = TOTAL * .45;
                     TOTAL = TOTAL + 555800;
                     JG = (long)TOTAL;
                 }
-                if (S > 2000000 && S < 2500000) 
+                if (S >= 2000000 && S < 2500000) 
                 {
                     TOTAL = S - 2000000;
                     TOTAL = TOTAL * .49;
@@ -609,7 +608,7 @@ namespace automlib
                 }
                 // Above 2,500,000 the rate is 50%. Example: 3,000,000 gives 500000 × 0.5 + 1025800
                 // = 1275800.
-                if (S > 2500000)  
+                if (S >= 2500000)  
                 {
                     TOTAL = S - 2500000;
                     TOTAL = TOTAL * .50;
@@ -1578,9 +1577,9 @@ namespace automlib
 
         /// <summary>
         /// Adds and subtracts the numbers in a cell typed as an expression, such as "100+50-20".
-        /// Because resta holds negated terms and is then subtracted, a term that stands before a
-        /// '-' is added. The sign only applies to the term after it. For "100+50-20": suma = 100,
-        /// resta = −50, then 100 − (−50) = 150, and the last term gives 150 − 20 = 130.
+        /// Each sign applies to the term after it: suma holds the added terms and resta the
+        /// subtracted ones. For "100+50-20": suma = 150, then 150 − 20 = 130. Any '=' is dropped
+        /// first, so "=100+50" gives 150.
         /// </summary>
         public string sumadecelda(string deentrada)           // Suma de signos en tipo string en el evento de que se ecribajan numeros en una celda de form normal
         {
@@ -1588,19 +1587,18 @@ namespace automlib
             {
                 long suma = 0, resta = 0; string guardadetransferencia = "";
                 bool os = true;
-                // The characters are taken before '=' is removed from deentrada, so an '=' still
-                // reaches the term text. There it is not stripped by tranformacadealong, and the
-                // conversion fails to 0 for that term.
-                char[] characters = deentrada.ToCharArray();
                 deentrada = deentrada.Replace("=", "");
+                char[] characters = deentrada.ToCharArray();
                 for (int t = 0; t < characters.Length; t++)
                 {
                     if (characters[t] != '+' && characters[t] != '-')
                     { guardadetransferencia = guardadetransferencia + characters[t].ToString(); }
-                    if (characters[t] == '+')
-                    { suma = suma + tranformacadealong(guardadetransferencia); os = true; guardadetransferencia = ""; }
-                    if (characters[t] == '-')
-                    { resta = resta - tranformacadealong(guardadetransferencia); os = false; guardadetransferencia = "";}
+                    if (characters[t] == '+' || characters[t] == '-')
+                    {
+                        if (os) { suma = suma + tranformacadealong(guardadetransferencia); }
+                        else { resta = resta + tranformacadealong(guardadetransferencia); }
+                        os = characters[t] == '+'; guardadetransferencia = "";
+                    }
                 }
                 suma = suma - resta;
                 // os records the last sign seen, which decides how the final pending term is

@@ -523,10 +523,10 @@ namespace automlib
                                     output = output + " Ciento";
                                     goto If_caso2;
                                 case 2:
-                                    output = output + " Docientos";
+                                    output = output + " Doscientos";
                                     goto If_caso2;
                                 case 3:
-                                    output = output + " Trecientos";
+                                    output = output + " Trescientos";
                                     goto If_caso2;
                                 case 4:
                                     output = output + " Cuatrocientos";

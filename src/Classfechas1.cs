@@ -496,8 +496,8 @@ namespace automlib
         }
 
         /// <summary>
-        /// Adds ciloafacturar to the current month with no rollover into the year. In November with
-        /// an offset of 3, the month part is 14.
+        /// Today's date ciloafacturar months on, as month/day/year. In November with an offset of 3,
+        /// it is February of the next year.
         /// </summary>
         public string fechaafacturar(int ciloafacturar)
         {
@@ -510,11 +510,9 @@ namespace automlib
 
                 fecha = "";
 
-                DateTime tiempo = DateTime.Now;
+                DateTime tiempo = DateTime.Now.AddMonths(ciloafacturar);
 
-                ciloafacturar = ciloafacturar + tiempo.Month;
-
-                string mes = ciloafacturar.ToString();
+                string mes = tiempo.Month.ToString();
                 string hora = tiempo.Day.ToString();
                 string segundo = tiempo.Year.ToString();
 
@@ -920,10 +918,7 @@ namespace automlib
 
                 fechafinal = "04-15-" + edadmin.ToString();
                 fechafinalant = mesformula + "-" + diaformula + "-" + añoformula;
-                // Day and month are swapped here, so Enrangoactivo receives day-month-year while
-                // reading its first part as the month. Any change to the order must be made
-                // together with the order Enrangoactivo expects.
-                fechafinalprueva = dia + "-" + mes + "-" + año;
+                fechafinalprueva = mes + "-" + dia + "-" + año;
 
                 // arrojara  falso si no cumple con el procentaje de estar entre   el compromiso firmado en la declaracion del grado de parentesco
                 completado = Enrangoactivo(fechafinal, fechafinalant, fechafinalprueva);
@@ -998,7 +993,7 @@ namespace automlib
 
                         fechafinalant = mesformula + "-" + diaformula + "-" + añoformula;
 
-                        fechafinalprueva = dia + "-" + mes + "-" + año;
+                        fechafinalprueva = mes + "-" + dia + "-" + año;
 
                         completado = Enrangoactivo(fechafinal, fechafinalant, fechafinalprueva);
                         break;
@@ -1014,7 +1009,7 @@ namespace automlib
 
                         fechafinalant = mesformula + "-" + diaformula + "-" + añoformula;
 
-                        fechafinalprueva = dia + "-" + mes + "-" + año;
+                        fechafinalprueva = mes + "-" + dia + "-" + año;
 
                         completado = Enrangoactivo(fechafinal, fechafinalant, fechafinalprueva);
                         break;
@@ -1085,7 +1080,7 @@ namespace automlib
 
             string fechafinalant = mesformula + "-" + diaformula + "-" + añoformula;
 
-            string fechafinalprueva = diaa+ "-" + mesa + "-" + añoa;
+            string fechafinalprueva = mesa + "-" + diaa + "-" + añoa;
 
             // arrojara  falso si no cumple con el procentaje de estar entre   el compromiso firmado en la declaracion del grado de parentesco
             cumplira = Enrangoactivo(fechafin, fechafinalant, fechafinalprueva);

@@ -319,9 +319,9 @@ namespace automlib
                         // license rate.
                         if (n >= 5001 && n <= 8334)
                             TipoMinimoacobrarOtrosnegocios = "25";
-                        if (n >= 8335 && n < 100000)
+                        if (n >= 8335 && n <= 100000)
                             TipoContributivoaExportarOtroPat = ".003";
-                        if (n >= 100001 && n < 200000)
+                        if (n >= 100001 && n <= 200000)
                             TipoContributivoaExportarOtroPat = ".004";
                         if (n > 200000)
                             TipoContributivoaExportarOtroPat = ".005";
@@ -334,9 +334,9 @@ namespace automlib
                         n = c.tranformacadealong(VolumendeVentas);
                         if (n >= 5001 && n <= 8334)
                             TipoMinimoacobrarOtrosnegocios = "25";
-                        if (n >= 8335 && n < 100000)
+                        if (n >= 8335 && n <= 100000)
                             TipoContributivoaExportarOtroPat = ".003";
-                        if (n >= 100001 && n < 200000)
+                        if (n >= 100001 && n <= 200000)
                             TipoContributivoaExportarOtroPat = ".004";
                         if (n > 200000)
                             TipoContributivoaExportarOtroPat = ".005";
@@ -423,7 +423,7 @@ namespace automlib
                         n = c.tranformacadealong(VolumendeVentas);
                         if (n <= 300000)
                             TipoContributivoaExportarOtroPat = ".003";
-                        if (n >= 300001 && n < 1000000)
+                        if (n >= 300001 && n <= 1000000)
                             TipoContributivoaExportarOtroPat = ".0035";
                         if (n > 1000000 )
                             TipoContributivoaExportarOtroPat = ".004";
@@ -461,9 +461,9 @@ namespace automlib
                         // Ceiba only sets the license rate for volumes of 5000 and up. Lower
                         // volumes keep the previous value.
                         n = c.tranformacadealong(VolumendeVentas);
-                        if (n >= 5000 && n <70000)
+                        if (n >= 5000 && n <= 70000)
                         TipoContributivoaExportarOtroPat = ".0035";
-                        if (n >= 70001 && n < 100000)
+                        if (n >= 70001 && n <= 100000)
                         TipoContributivoaExportarOtroPat = ".004";
                         if (n > 100000)
                         TipoContributivoaExportarOtroPat = ".0045";
@@ -537,9 +537,9 @@ namespace automlib
                         // Guayama: 5000 up to 500000 gives .003, and 1000000 and up gives .005.
                         // Volumes under 5000 keep the previous value.
                         n = c.tranformacadealong(VolumendeVentas);
-                        if (n >= 5000 && n < 500000)
+                        if (n >= 5000 && n <= 500000)
                         TipoContributivoaExportarOtroPat = ".003";
-                        if (n >= 500001 && n < 999999)
+                        if (n >= 500001 && n <= 999999)
                         TipoContributivoaExportarOtroPat = ".004";
                         if (n >= 1000000)
                         TipoContributivoaExportarOtroPat = ".005";
@@ -571,7 +571,7 @@ namespace automlib
                         // Hatillo: 250000 and below gives .003.
                         if (n <= 250000)
                             TipoContributivoaExportarOtroPat = ".003";
-                        if (n >= 250001 && n < 1000000)
+                        if (n >= 250001 && n <= 1000000)
                             TipoContributivoaExportarOtroPat = ".004";
                         if ((n > 1000000))
                             TipoContributivoaExportarOtroPat = ".005";                        
@@ -608,7 +608,7 @@ namespace automlib
                         TipoContributivoCrim = "6.83";
                         n = c.tranformacadealong(VolumendeVentas);
                         // Juana Díaz: volumes under 5000 keep the previous license rate.
-                        if (n >= 5000 && n < 150000)
+                        if (n >= 5000 && n <= 150000)
                             TipoContributivoaExportarOtroPat = ".004";
                         if (n > 150000 )
                             TipoContributivoaExportarOtroPat = ".005";
@@ -630,12 +630,12 @@ namespace automlib
                         CodigopuebloCrim = "33";
                         TipoContriFinancieroPat = ".015";
                         TipoContributivoCrim = "6.83";
-	                    // Same volume ranges as Adjuntas, except that exactly 200000 falls in the
-	                    // .004 range here, and there is no default before the checks.
+	                    // Same volume ranges as Adjuntas, except that there is no default before
+	                    // the checks.
 	                    n = c.tranformacadealong(VolumendeVentas);
 	                     if (n >= 5001 && n <= 8334)
                         TipoMinimoacobrarOtrosnegocios = "25";
-	                     if (n >= 8335 && n < 100000)
+	                     if (n >= 8335 && n <= 100000)
                         TipoContributivoaExportarOtroPat = ".003";
 	                     if (n >= 100001 && n <= 200000)
                         TipoContributivoaExportarOtroPat = ".004";
@@ -651,9 +651,7 @@ namespace automlib
                     case "Las Piedras":// ok   
                         CodigopuebloCrim = "50";
                         TipoContriFinancieroPat = ".015";
-                        // The value has a leading space, so callers that parse it must tolerate
-                        // whitespace.
-                        TipoContributivoCrim = " 6.83";
+                        TipoContributivoCrim = "6.83";
                         TipoContributivoaExportarOtroPat = ".005"; 
                         break;
                     case "Loíza":// ok

@@ -42,6 +42,7 @@ public class lasador_de_programas
     {
       // create a new process object
       Process process = new Process();
+      int espera = waitUntilFinished ? -1 : (waitMillisecs >= 0 ? waitMillisecs : 180);
 
       // set the start info to the supplied filename
       try
@@ -55,9 +56,9 @@ public class lasador_de_programas
              
           }
           process.Start();
-          // Waits only 180 milliseconds, not seconds. Close then releases the handle but leaves
-          // the program running.
-          process.WaitForExit(180);
+          // Waits until the program ends when waitUntilFinished is set, waitMillisecs when a wait
+          // was given, and 180 milliseconds otherwise. Close releases the handle.
+          process.WaitForExit(espera);
           process.Close();
       }
       catch
@@ -70,7 +71,7 @@ public class lasador_de_programas
 
           }
           process.Start();
-          process.WaitForExit(180);
+          process.WaitForExit(espera);
           process.Close();
             return true;
       }

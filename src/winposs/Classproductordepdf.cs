@@ -20,10 +20,10 @@ namespace winposs
 
         public System.IO.FileStream outFileStream;
         /// <summary>
-        /// Separator placed between every name and value in the generated PDF text. Changing it
-        /// changes every fragment built here.
+        /// Separator placed between every name and value in the generated PDF text: a space, which
+        /// PDF reads as whitespace.
         /// </summary>
-        string espacio = "\x08" ;
+        string espacio = " " ;
         string final = "\n";
 
 

@@ -141,6 +141,10 @@ namespace automlib.Tests
             Assert.Equal("595", c.tablacontributiba("8500", true, 2));
             Assert.Equal("1,085", c.tablacontributiba("12000", true, 2));
             Assert.Equal("5,655", c.tablacontributiba("30000", true, 2));
+            Assert.Equal("3,010", c.tablacontributiba("30000", true, 1));
+            Assert.Equal("8,010", c.tablacontributiba("50000", true, 1));
+            Assert.Equal("1,505", c.tablacontributiba("15000", true, 2));
+            Assert.Equal("4,005", c.tablacontributiba("25000", true, 2));
         }
 
         [Fact]
@@ -151,6 +155,9 @@ namespace automlib.Tests
             Assert.Equal("1,800", c.tablacontributibaCaudalrecto("10000"));
             Assert.Equal("28,300", c.tablacontributibaCaudalrecto("115000"));
             Assert.Equal("1,275,800", c.tablacontributibaCaudalrecto("3000000"));
+            Assert.Equal("3,800", c.tablacontributibaCaudalrecto("20000"));
+            Assert.Equal("23,800", c.tablacontributibaCaudalrecto("100000"));
+            Assert.Equal("1,025,800", c.tablacontributibaCaudalrecto("2500000"));
         }
 
         [Fact]
@@ -221,6 +228,8 @@ namespace automlib.Tests
             Assert.Equal(1000, c.DepreciacionCalculador("0", "9", "10000", "1000"));
             Assert.Equal("130", c.sumadecelda("100+50-20"));
             Assert.Equal("75", c.sumadecelda("100-25"));
+            Assert.Equal("150", c.sumadecelda("=100+50"));
+            Assert.Equal("70", c.sumadecelda("100-50+20"));
         }
 
         [Fact]

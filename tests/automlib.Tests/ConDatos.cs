@@ -10,15 +10,14 @@ using Xunit;
 namespace automlib.Tests
 {
     /// <summary>
-    /// Base of the tests that write data: a temporary folder to pass as server, and the data
-    /// folders that the library makes at the root of the drive, removed afterwards where the
-    /// test made them.
+    /// Base of the tests that write data: a temporary folder to pass as server, and the folders
+    /// that the test made at the root of the drive (the library's data folders), removed
+    /// afterwards.
     /// </summary>
     public abstract class ConDatos : IDisposable
     {
         protected static readonly string raiz = Path.GetPathRoot(Application.StartupPath);
-        static readonly string[] carpetasRaiz = { "TributaC09", "TributaI09", "TributaD", "tributaTemPC", "tributaTemPI", "Domina" };
-        readonly string[] existian = carpetasRaiz.Where(d => Directory.Exists(raiz + d)).ToArray();
+        readonly string[] existian = Directory.GetDirectories(raiz);
         protected readonly string servidor = Path.Combine(Path.GetTempPath(), "automlib-" + Guid.NewGuid().ToString("N"));
 
         protected ConDatos()
@@ -29,9 +28,9 @@ namespace automlib.Tests
         public void Dispose()
         {
             Directory.Delete(servidor, true);
-            foreach (string d in carpetasRaiz.Except(existian))
+            foreach (string d in Directory.GetDirectories(raiz).Except(existian))
             {
-                if (Directory.Exists(raiz + d)) { Directory.Delete(raiz + d, true); }
+                Directory.Delete(d, true);
             }
         }
 

@@ -77,6 +77,8 @@ namespace automlib.Tests
             Assert.Equal(hoy.Year + hoy.DayOfYear.ToString("000"), f.fechahuyJUlian());
             Assert.Equal(hoy.Day + "/" + hoy.Month + "/" + hoy.Year, f.fechahuyDD_MM_YYYY());
             Assert.Equal(f.fechahuy(), f.fechaafacturar(0));
+            DateTime mes = hoy.AddMonths(1);
+            Assert.Equal(mes.Month + "/" + mes.Day + "/" + mes.Year, f.fechaafacturar(1));
             Assert.Matches(@"^\d{1,2}\.\d{1,2}$", f.horahuy());
             Assert.Matches(@"^\d{2}$", f.minutoshuy());
             Assert.InRange(int.Parse(f.Segundo()), 0, 59);
@@ -88,10 +90,15 @@ namespace automlib.Tests
             string[] h = Encabezado("2010", "12", "31");
             Assert.True(f.DEPENDIENTEMENORDE20ANOS("05-05-2000", h));
             Assert.False(f.DEPENDIENTEMENORDE20ANOS("05-05-1985", h));
+            Assert.False(f.DEPENDIENTEMENORDE20ANOS("03-20-1991", h));
+            Assert.True(f.DEPENDIENTEMENORDE20ANOS("12-03-1991", h));
             Assert.True(f.Chekeomayordeedad("05-05-1995", h, "N"));
             Assert.False(f.Chekeomayordeedad("05-05-1980", h, "N"));
+            Assert.False(f.Chekeomayordeedad("03-20-1989", h, "N"));
+            Assert.True(f.Chekeomayordeedad("12-03-1989", h, "N"));
             Assert.True(f.Chekeomayordeedad("05-05-1990", h, "U"));
             Assert.False(f.Chekeomayordeedad("05-05-1980", h, "U"));
+            Assert.False(f.Chekeomayordeedad("05-13-1984", h, "U"));
             Assert.True(f.Chekeomayordeedad("05-05-1900", h, "I"));
             Assert.False(f.Chekeomayordeedad("05-05-1995", h, "X"));
             Assert.True(f.Chekeomayordeedad("05-05-1995", Encabezado("", "12", "31"), "N"));
@@ -99,6 +106,8 @@ namespace automlib.Tests
             h[47] = "5"; h[48] = "5"; h[49] = "1950";
             Assert.True(f.chequeomayorde75anos(1, h));
             Assert.False(f.chequeomayorde75anos(2, h));
+            h[41] = "13"; h[42] = "1935";
+            Assert.True(f.chequeomayorde75anos(1, h));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace automlib.Tests
@@ -34,10 +35,11 @@ namespace automlib.Tests
             Assert.False(c.chekidCorpEducationa());
             Assert.False(c.chekidsALETX());
 
-            string temporal = raiz + "tributaTemPI/";
-            Directory.CreateDirectory(temporal);
-            File.WriteAllText(temporal + "idk", "");
-            File.WriteAllText(temporal + "idkE", "");
+            c.guardaUnValor_Para_version_Server_en_Directorio_cI("MARCA", "idk");
+            string temporal = Directory.GetDirectories(raiz).First(r => File.Exists(Path.Combine(r, "idk"))
+                && File.ReadAllText(Path.Combine(r, "idk")).Trim() == "MARCA");
+            File.WriteAllText(Path.Combine(temporal, "idk"), "");
+            File.WriteAllText(Path.Combine(temporal, "idkE"), "");
             Assert.False(c.chekid(1));
             c.guardaUnValor_Para_version_Server_en_Directorio_cI("MAQUINA", "idk");
             c.guardaUnValor_Para_version_Server_en_Directorio_cI("ZZZZ9999", "idkE");

@@ -60,9 +60,10 @@ namespace automlib.Tests
             Assert.Equal(" Twelve thousand Three Hundred Forty Five", n.convertIng("12345"));
             Assert.Equal("Forty  thousand ", n.convertIng("40000"));
             Assert.Equal("Maximum conversion limit is 5 digits", n.convertIng("123456"));
-            Assert.Equal("Mil  Docientos Treinta Cuatro y 56/100", n.convertEspa("1234.56"));
+            Assert.Equal("Mil  Doscientos Treinta Cuatro y 56/100", n.convertEspa("1234.56"));
             Assert.Equal(" Quince mil  y 00/100", n.convertEspa("15000.00"));
             Assert.Equal(" Dieciseis mil  y 00/100", n.convertEspa("16000.00"));
+            Assert.Equal(" Dieciseis mil Trescientos  y 00/100", n.convertEspa("16300.00"));
             Assert.Equal(" Diez mil  y 00/100", n.convertEspa("10000.00"));
             Assert.Equal("Treinta   mil  y 00/100", n.convertEspa("30000.00"));
             Assert.Equal(" Seiscientos  y 00/100", n.convertEspa("600.00"));
@@ -84,6 +85,24 @@ namespace automlib.Tests
             Assert.Equal("09", p.CodigopuebloCrim);
             p.metodo_que_seteara_valores("Vega_Baja");
             Assert.Equal("09", p.CodigopuebloCrim);
+            string[][] limites =
+            {
+                new[] { "Adjuntas", "100000", ".003" }, new[] { "Adjuntas", "200000", ".004" },
+                new[] { "Aguada", "100000", ".003" }, new[] { "Aguada", "200000", ".004" },
+                new[] { "Lares", "100000", ".003" }, new[] { "Camuy", "1000000", ".0035" },
+                new[] { "Hatillo", "1000000", ".004" }, new[] { "Ceiba", "70000", ".0035" },
+                new[] { "Ceiba", "100000", ".004" }, new[] { "Guayama", "500000", ".003" },
+                new[] { "Guayama", "999999", ".004" }, new[] { "Juana Díaz", "150000", ".004" },
+            };
+            foreach (string[] l in limites)
+            {
+                p = new Classpueblos_crimypat();
+                p.VolumendeVentas = l[1];
+                p.metodo_que_seteara_valores(l[0]);
+                Assert.Equal(l[0] + " " + l[2], l[0] + " " + p.TipoContributivoaExportarOtroPat);
+            }
+            p.metodo_que_seteara_valores("Las Piedras");
+            Assert.Equal("6.83", p.TipoContributivoCrim);
         }
 
         [Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
-using System.Threading;
 using winposs;
 using Xunit;
 
@@ -83,9 +82,9 @@ namespace automlib.Tests
         {
             Classproductordepdf p = new Classproductordepdf();
             File.Delete("myPDF.pdf");
-            Assert.Equal("(Hola)\bTJ\n", p.textopdf("Hola"));
-            Assert.StartsWith("\b\bobj\n<<", p.Dicionariopdf());
-            Assert.Contains("/Width\b52\n", p.Dicionariopdf());
+            Assert.Equal("(Hola) TJ\n", p.textopdf("Hola"));
+            Assert.StartsWith("  obj\n<<", p.Dicionariopdf());
+            Assert.Contains("/Width 52\n", p.Dicionariopdf());
             Assert.EndsWith(">>\nendobj\n", p.Dicionariopdf());
             string archivo = Path.Combine(servidor, "f.pdf");
             using (p.outFileStream = new FileStream(archivo, FileMode.Create))
@@ -119,9 +118,10 @@ namespace automlib.Tests
         public void LanzaUnPrograma()
         {
             string marca = Path.Combine(servidor, "lanzado");
-            Assert.True(new lasador_de_programas("/bin/sh", "-c \"echo hola > '" + marca + "'\"", false, "").Launch());
-            for (int i = 0; i < 50 && !File.Exists(marca); i++) { Thread.Sleep(100); }
+            Assert.True(new lasador_de_programas("/bin/sh", "-c \"sleep 1; echo hola > '" + marca + "'\"", true, "").Launch());
             Assert.Equal("hola", File.ReadAllText(marca).Trim());
+            Assert.True(new lasador_de_programas("/bin/sh", "-c \"sleep 1; echo fin > '" + marca + "'\"", 5000).Launch());
+            Assert.Equal("fin", File.ReadAllText(marca).Trim());
         }
     }
 }
