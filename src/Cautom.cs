@@ -167,9 +167,8 @@ namespace automlib
             }
         }         //frame global de individuos
         /// <summary>
-        /// Reads the whole file as characters and splits it on '^'. The length goes through
-        /// Convert.ToInt16, so a file longer than 32767 bytes throws, and null is returned. A
-        /// missing file is created empty and yields one empty part.
+        /// Reads the whole file as characters and splits it on '^'. A missing file is created empty
+        /// and yields one empty part.
         /// </summary>
         public string[] charRecordLector(string datafile)
         {
@@ -179,7 +178,7 @@ namespace automlib
                 char separador = '^';
                 FileStream fs = new FileStream(DirecionDataI + datafile, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 BinaryReader br = new BinaryReader(fs);
-                Char[] NombreCorrido = br.ReadChars(Convert.ToInt16(br.BaseStream.Length));
+                Char[] NombreCorrido = br.ReadChars(Convert.ToInt32(br.BaseStream.Length));
                 string movimiento = "";
                 int ty;
                 for (ty = 0; ty < NombreCorrido.Length; ty++)
@@ -1025,9 +1024,9 @@ namespace automlib
         }
 
         /// <summary>
-        /// Reads day-month-year with '/', '\' or '-' as separators. It is true only for year 2008
-        /// with the middle part 6 or more. Any other year, and any text without exactly three
-        /// parts, gives false.
+        /// Reads day-month-year with '/', '\' or '-' as separators. It is true from June 2008 on:
+        /// year 2008 with the middle part 6 or more, or any later year. An earlier date, and any
+        /// text without exactly three parts, gives false.
         /// </summary>
         public bool comparacion226(string fechaDiamesano)
         {
@@ -1041,6 +1040,7 @@ namespace automlib
                 {
                     if (tranformacadeainte(partesfecha[2]) < 2008) { despues = false; }
                     else if (tranformacadeainte(partesfecha[2]) == 2008 && tranformacadeainte(partesfecha[1]) >= 6) { despues = true; }
+                    else if (tranformacadeainte(partesfecha[2]) > 2008) { despues = true; }
                 }
                 return despues;
             }
@@ -1089,8 +1089,7 @@ namespace automlib
         }
 
         /// <summary>
-        /// Seven digits become "xxx-xxxx". Eight or more are rejected. Six digits pass through
-        /// unchanged, because only fewer than six are rejected.
+        /// Seven digits become "xxx-xxxx". Any other count is rejected.
         /// </summary>
         public string formatear_telef(string entrada)
         {   //Pone los guiones a un telefono
@@ -1110,7 +1109,7 @@ namespace automlib
                     entrada = entrada.Trim();
                     entrada = entrada.Insert(3, "-");
                 }
-                if (entrada.Length < 6)
+                if (entrada.Length < 7)
                 {
                     entrada = "";
                     MessageBox.Show("Números incorrectos");
@@ -1190,7 +1189,7 @@ namespace automlib
                 FileStream fs = new FileStream(server + datafile, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 BinaryReader br = new BinaryReader(fs);
 
-                movimientoNuserahorosi = br.ReadString();
+                try { movimientoNuserahorosi = br.ReadString(); } catch { br.Close(); throw; }
 
 
                 char[] NombreCorridostt = new char[movimientoNuserahorosi.Length];
@@ -1240,7 +1239,7 @@ namespace automlib
                 FileStream fs = new FileStream(server + datafile, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 BinaryReader br = new BinaryReader(fs);
 
-                movimientoNuserahorosi = br.ReadString();
+                try { movimientoNuserahorosi = br.ReadString(); } catch { br.Close(); throw; }
 
 
                 char[] NombreCorridostt = new char[movimientoNuserahorosi.Length];
@@ -1289,7 +1288,7 @@ namespace automlib
                 FileStream fs = new FileStream(server + datafile, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 BinaryReader br = new BinaryReader(fs);
 
-                movimientoNuserahorosi = br.ReadString();
+                try { movimientoNuserahorosi = br.ReadString(); } catch { br.Close(); throw; }
 
                 
                 char[] NombreCorridostt = new char[movimientoNuserahorosi.Length];
@@ -1338,8 +1337,7 @@ namespace automlib
         int salida;
         /// <summary>
         /// Maps the status text stored in field 49 of the client's long form to 1–5. The texts must
-        /// match exactly, accents included. Unknown text returns the value left in the salida field
-        /// by the last successful call, which is 0 before any.
+        /// match exactly, accents included. Unknown text returns 0.
         /// </summary>
         public int EstadoPersonalFinalAnoFormalarga(string server)
         {
@@ -1348,6 +1346,7 @@ namespace automlib
                 string variable = LeerUnaVariableI(dt.Clienteenuso);
                 string[] heading = BinRecordLectorI((variable + dt.FLarga), server);
 
+                salida = 0;
                 if ("1Casadoycónyugeconjunta" == heading[49]) { salida = 1; }
                 if ("2CasadonovivíacónyugeNojefe" == heading[49]) { salida = 2; }
                 if ("3Jefe" == heading[49]) { salida = 3; }
@@ -1387,7 +1386,7 @@ namespace automlib
                 FileStream fs = new FileStream(server + datafile, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 BinaryReader br = new BinaryReader(fs);
 
-                movimientoNuserahorosi = br.ReadString();
+                try { movimientoNuserahorosi = br.ReadString(); } catch { br.Close(); throw; }
 
 
                 char[] NombreCorridostt = new char[movimientoNuserahorosi.Length];
@@ -1426,7 +1425,7 @@ namespace automlib
                 FileStream fs = new FileStream(server + datafile, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 BinaryReader br = new BinaryReader(fs);
 
-                movimientoNuserahorosi = br.ReadString();
+                try { movimientoNuserahorosi = br.ReadString(); } catch { br.Close(); throw; }
 
                 char[] NombreCorridostt = new char[movimientoNuserahorosi.Length];
                 foreach (char yg in movimientoNuserahorosi.ToCharArray())       //  enumeracion del caracter separador

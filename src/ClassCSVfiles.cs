@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 
@@ -68,16 +69,16 @@ namespace automlib
 			try
 			{
 				string cadena  = "";
-				// Splitting on '\r' leaves the '\n' of a CRLF pair at the start of the next row,
-				// which TrimStart then removes. A trailing line break yields a final empty row
+				cadenadinamica.Clear();
+				// Rows end at "\r\n", '\r' or '\n'. A trailing line break yields a final empty row
 				// that still adds a marker and one empty value.
-				string[] list = salida.Split('\r');
+				string[] list = salida.Replace("\r\n", "\r").Split('\r', '\n');
 				for (int i=0; i<list.Length; i++)
 				{
 					list[i] = list[i].TrimStart(new Char[] {'\n',' '});
 
-					// Plain comma split, so a comma inside quotes still breaks the field.
-					string[] cox = list[i].Split(',');
+					// Splits at the commas outside quotes, so "1,5" in quotes stays one field.
+					string[] cox = Regex.Split(list[i], ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
 					for(int l=0; l<cox.Length;l++)
 					{
 
@@ -98,8 +99,6 @@ namespace automlib
 					}
 				}
 				cadenadinamica.TrimToSize();
-				// cadenadinamica is never cleared, so a second call repeats earlier rows in
-				// heding1.
 				heding1 = new string[cadenadinamica.Count];
 				cadenadinamica.CopyTo(heding1);
 

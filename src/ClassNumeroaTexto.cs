@@ -36,8 +36,8 @@ namespace automlib
                 var inputInt = inputArgument.Trim().Length;
 
                 // Convert.ToInt32 throws on text that is not numeric, including an empty whole
-                // part such as ".50".
-                int input = Convert.ToInt32(inputArgument.ToString());
+                // part such as ".50". Over 5 digits it is not called, as the number could overflow.
+                int input = inputInt > 5 ? 0 : Convert.ToInt32(inputArgument.ToString());
 
                 if (inputInt > 5)
                     output = "Maximum conversion limit is 5 digits";
@@ -375,8 +375,9 @@ namespace automlib
                 // starts at case 4.
                 inputInt = Convert.ToInt32(inputArgument.Trim().Length.ToString());
                 // Throws on a whole part that is not numeric. Leading zeros count toward the
-                // length, so "012" is handled as three digits with a zero hundreds digit.
-                input = Convert.ToInt32(inputArgument.ToString());
+                // length, so "012" is handled as three digits with a zero hundreds digit. Over 5
+                // digits it is not read, as the number could overflow.
+                input = inputInt > 5 ? 0 : Convert.ToInt32(inputArgument.ToString());
 
                 if (inputInt > 5)
                     output = "Maximum conversion limit is 5 digits";

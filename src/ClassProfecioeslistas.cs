@@ -36,7 +36,7 @@ namespace automlib
 				 	// digits, so trim before converting the code to a number. The entries are in
 				 	// display order, and i advances by one after each assignment.
 				 	profes[i] ="Abogado(a)_1253=5411";i++;
-			 		profes[i] ="\tAdmin_de_Escuela=6111";i++;
+			 		profes[i] ="Admin_de_Escuela=6111";i++;
 					profes[i] ="Agente_de_Publicidad=5417";i++;
 			  		profes[i] ="Agente_de_Viajes=5615";i++;
 			 		profes[i] ="Agente_Corredor_Bienes_Raíces=5312";i++;
@@ -55,7 +55,7 @@ namespace automlib
 			  		profes[i] ="Asistente_Médico(a)=6209";i++;
 			 		profes[i] ="Atleta_Profesional=7112";i++;
 			  		profes[i] ="Avicultor(a)=1123";i++;
-			  		profes[i] ="Bombero(a)=1123";i++;
+			  		profes[i] ="Bombero(a)=9315";i++;
 			  		profes[i] ="Cajero(a)_de_Bancos=5221";i++;
 			   		profes[i] ="Cajero(a)_de_Ventas=4213";i++;
 			  		profes[i] ="Camarero(a)=4215";i++;
@@ -109,7 +109,7 @@ namespace automlib
 			  		profes[i] ="Operador(a)_Equipo_Pesado=4857";i++;
 			  		profes[i] ="Patólogo(a)_del_Habla=6240";i++;
 			 		profes[i] ="Patólogo(a)_Forense=8124";i++;
-			  		profes[i] ="Piloto(a)=8102";i++;
+			  		profes[i] ="Piloto(a)=4810";i++;
 			  		profes[i] ="Pintor(a)_de_Estructura=2383";i++;
 			  		profes[i] ="Planificador=5421";i++;
 			  		profes[i] ="Plomero(a)=2384";i++;
@@ -172,7 +172,7 @@ namespace automlib
 				codmubn[14] ="Cataño";i++;
 				codmubn[15] ="Cayey";i++;
 				codmubn[16] ="Ceiba";i++;
-				codmubn[17] =" Ciales";i++;
+				codmubn[17] ="Ciales";i++;
 				codmubn[18] ="Cidra";i++;
 				codmubn[19] ="Coamo";i++;
 				codmubn[20] ="Comerío";i++;

@@ -184,13 +184,14 @@ namespace automlib
                 // Because i has grown by 48, data[i + 3] is the entry 51 past the original i; with
                 // i = 0 that is data[51].
                 pr = data[i + 3];
-                // The rule starts 110 units left of the amounts' right edge and runs 15 units past
-                // the total's measured width, so it spans the amount column.
-                g.DrawLine(blackPen, Convert.ToInt32(lado2 - 110), Convert.ToInt32(searriba), Convert.ToInt32(lado2 + g.MeasureString(pr, f8).Width + 15), Convert.ToInt32(searriba));
+                // The rule starts 110 units left of where the total begins and runs 15 units past
+                // the amounts' right edge, so it spans the amount column and a wide total.
+                g.DrawLine(blackPen, Convert.ToInt32(lado2 - 110 - g.MeasureString(pr, f8).Width), Convert.ToInt32(searriba), Convert.ToInt32(lado2 + 15), Convert.ToInt32(searriba));
                 searriba += sinnada; ;
                     g.DrawString("$"+pr, f8, Brushes.Black, lado2, searriba + slado,formato); searriba += sinnada;
                 // A second rule below the total gives the underline under the dollar amount.
-                g.DrawLine(blackPen, Convert.ToInt32(lado2 - 110), Convert.ToInt32(searriba), Convert.ToInt32(lado2 + g.MeasureString(pr, f8).Width + 15), Convert.ToInt32(searriba));
+                g.DrawLine(blackPen, Convert.ToInt32(lado2 - 110 - g.MeasureString(pr, f8).Width), Convert.ToInt32(searriba), Convert.ToInt32(lado2 + 15), Convert.ToInt32(searriba));
+                formato.Dispose();
             }
             catch (Exception f)
             {

@@ -23,14 +23,14 @@ namespace automlib
                 string SsCampo = "";
 
                 // OpenOrCreate makes an empty file when none exists. ReadString then finds no
-                // length prefix and throws EndOfStreamException, so a brand-new record file comes
-                // back as null through the catch, not as an empty array.
+                // length prefix and throws EndOfStreamException, so a brand-new record file is
+                // closed and comes back as null through the catch, not as an empty array.
                 FileStream fs = new FileStream(datafile_adress, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 BinaryReader br = new BinaryReader(fs);
                 // The file must hold one BinaryReader/BinaryWriter length-prefixed string with '^'
                 // between fields. Only that first string is read, so anything after it in the file
                 // is ignored.
-                SsCampo = br.ReadString();
+                try { SsCampo = br.ReadString(); } catch { br.Close(); throw; }
 
                 char[] ch = new char[SsCampo.Length];
                 ch = SsCampo.ToCharArray();

@@ -14,8 +14,8 @@ namespace automlib
         /// <summary>
         /// Compares fecha1 with fecha2vence, each split on '/', and returns true when fecha1 counts
         /// as past the due date. Part 0 and part 2 are compared as integers; the year in part 2
-        /// wins first, then part 0. Part 1 only matters when part 0 is equal. If fecha1 does not
-        /// have exactly three parts, the result is false.
+        /// wins first, then, in the same year, part 0. Part 1 only matters when part 0 is equal.
+        /// If fecha1 does not have exactly three parts, the result is false.
         /// </summary>
         public bool Chequeodefechavencida_vencidaestrue(string fecha1, string fecha2vence)
         {
@@ -58,7 +58,7 @@ namespace automlib
                     {
                         vencido = true;
                     }
-                    else
+                    else if (tranformacadeainte(padretodas1[2]) == tranformacadeainte(padretodas2[2]))
                     {
                         if (trampadia)
                         {

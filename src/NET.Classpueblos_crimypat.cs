@@ -1705,7 +1705,7 @@ namespace automlib
             arnaics.Add("532210 Consumer Electronics and Appliances Rental");
             arnaics.Add("532220 Formal Wear and Costume Rental");
             arnaics.Add("532230 Video Tape and Disc Rental");
-            arnaics.Add("53229 Other Consumer Goods Rental");
+            arnaics.Add("532290 Other Consumer Goods Rental");
             arnaics.Add("532291 Home Health Equipment Rental");
             arnaics.Add("532310 General Rental Centers");
             arnaics.Add("532400 Commercial and Industrial Machinery and Equipment Rental and Leasing");
@@ -1718,7 +1718,7 @@ namespace automlib
             arnaics.Add("541219 Other Accounting Services");
             arnaics.Add("541310 Arquitectos");
             arnaics.Add("541320 Arquitectos paisajistas");
-            arnaics.Add("54130 Ingenieros");
+            arnaics.Add("541330 Ingenieros");
             arnaics.Add("541340 Delineantes profesionales");
             arnaics.Add("541360 Geólogos");
             arnaics.Add("541370 Agrimensores");

@@ -247,7 +247,7 @@ namespace automlib
                 str1 = "ET\r\n";
                 FileStreamWrite(outFileStream, str1);
                 totall = totall + str1;
-                return 1;
+                return 0;
 
             }
             catch (Exception)
@@ -335,7 +335,7 @@ namespace automlib
             {
                 if (outFileStream == null)
                 {
-                    outFileStream = new FileStream(Direcion_Generar_pdf + "Error" + NOMBRE_ARCHIVO, FileMode.Create, FileAccess.Write);
+                    outFileStream = this.outFileStream = new FileStream(Direcion_Generar_pdf + "Error" + NOMBRE_ARCHIVO, FileMode.Create, FileAccess.Write);
                 }
                 byte[] buffer = null;
                 // ASCII encoding turns any non-ASCII character into '?'. Accented text therefore
@@ -432,6 +432,8 @@ namespace automlib
                 {
                     if (cadenaentrada[i] != null)
                     {
+                        // A backslash is doubled first, so that only the codes below escape.
+                        cadenaentrada[i] = cadenaentrada[i].Replace(@"\", @"\\");
                         // Replaces each accented letter with its octal code in WinAnsiEncoding,
                         // the encoding the font object declares.
                         cadenaentrada[i] = cadenaentrada[i].Replace("ñ", @"\361");
@@ -447,10 +449,11 @@ namespace automlib
                         // backslash or they would end the Tj string early.
                         cadenaentrada[i] = cadenaentrada[i].Replace("(", @"\(");
                         cadenaentrada[i] = cadenaentrada[i].Replace(")", @"\)");
-                        cadenaentrada[i] = cadenaentrada[i].Replace("í", @"\355");
-                        cadenaentrada[i] = cadenaentrada[i].Replace("í", @"\355");
-                        cadenaentrada[i] = cadenaentrada[i].Replace("í", @"\355");
-                        cadenaentrada[i] = cadenaentrada[i].Replace("í", @"\355");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("ú", @"\372");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("Á", @"\301");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("É", @"\311");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("Í", @"\315");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("Ó", @"\323");
                     }
 
 
@@ -474,6 +477,7 @@ namespace automlib
         {
             try
             {
+                ent = ent.Replace(@"\", @"\\");
                 ent = ent.Replace("ñ", @"\361");
                 ent = ent.Replace("Ñ", @"\321");
                 ent = ent.Replace("ù", @"\371");
@@ -485,9 +489,11 @@ namespace automlib
                 ent = ent.Replace("í", @"\355");
                 ent = ent.Replace("(", @"\(");
                 ent = ent.Replace(")", @"\)");
-                ent = ent.Replace("í", @"\355");
-                ent = ent.Replace("í", @"\355");
-                ent = ent.Replace("í", @"\355");
+                ent = ent.Replace("ú", @"\372");
+                ent = ent.Replace("Á", @"\301");
+                ent = ent.Replace("É", @"\311");
+                ent = ent.Replace("Í", @"\315");
+                ent = ent.Replace("Ó", @"\323");
 
                 return ent;
             }

@@ -71,7 +71,7 @@ namespace winposs
         {
             get
             {
-                return var1="";
+                return var1;
             }
             set
             {
@@ -147,12 +147,12 @@ namespace winposs
             outFileStream.Write(bcTemp, 0, bcTemp.Length);
         }
         /// <summary>
-        /// Wraps the text in a literal string followed by the TJ operator. Parentheses or
+        /// Wraps the text in a literal string followed by the Tj operator. Parentheses or
         /// backslashes inside entrada are not escaped.
         /// </summary>
         public string textopdf(string entrada)
         {
-            entrada = "("+ entrada + ")"+ espacio + "TJ\n";
+            entrada = "("+ entrada + ")"+ espacio + "Tj\n";
             return entrada;
 
         }

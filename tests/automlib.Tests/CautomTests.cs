@@ -296,6 +296,7 @@ namespace automlib.Tests
             Assert.True(c.comparacion226("15/06/2008"));
             Assert.False(c.comparacion226("15-05-2008"));
             Assert.False(c.comparacion226("15-06-2007"));
+            Assert.True(c.comparacion226("15-01-2009"));
         }
     }
 }

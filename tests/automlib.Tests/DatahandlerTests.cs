@@ -49,6 +49,7 @@ namespace automlib.Tests
             d.GuardadatabinConfig(r, "conf", servidor);
             Assert.Equal(r, d.BinRecordLectorConfig("conf\r", servidor));
             Assert.Null(d.BinRecordLectorIEmpleado("nadie", servidor, "Acme"));
+            new FileStream(Path.Combine(servidor, "Acme", "DATAEMP", "nadieEm.tbt"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
             Assert.Null(d.BinRecordPlanill("nunca", servidor, "Acme"));
         }
 

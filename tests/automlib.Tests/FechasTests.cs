@@ -22,6 +22,7 @@ namespace automlib.Tests
         {
             Assert.True(f.Chequeodefechavencida_vencidaestrue("1/1/2027", "12/31/2026"));
             Assert.False(f.Chequeodefechavencida_vencidaestrue("1/1/2026", "12/31/2026"));
+            Assert.False(f.Chequeodefechavencida_vencidaestrue("12/1/2025", "1/1/2026"));
             Assert.False(f.Chequeodefechavencida_vencidaestrue("x", "12/31/2026"));
             Assert.Equal("3/8/2024", f.Fecha_trae_mayor("3/7/2024", "3/8/2024"));
             Assert.Equal("1/1/2025", f.Fecha_trae_mayor("1/1/2025", "12/1/2024"));

@@ -17,6 +17,10 @@ namespace automlib.Tests
             csv.leerArchiv0(archivo);
             csv.traga();
             Assert.Equal(new[] { "separador", "a", "b", "separador", "c", "d" }, csv.HeadingMulti);
+            File.WriteAllText(archivo, "x,\"1,5\"\ny,z");
+            csv.leerArchiv0(archivo);
+            csv.traga();
+            Assert.Equal(new[] { "separador", "x", "1,5", "separador", "y", "z" }, csv.HeadingMulti);
         }
 
         [Fact]
@@ -141,6 +145,8 @@ namespace automlib.Tests
             string[] profesiones = l.Profecion.TakeWhile(x => x != null).ToArray();
             Assert.Equal(101, profesiones.Length);
             Assert.All(profesiones, x => Assert.Matches(@"^[^=]+= ?\d{4} ?$", x));
+            Assert.Contains("Bombero(a)=9315", profesiones);
+            Assert.Contains("Piloto(a)=4810", profesiones);
             Assert.Equal(76, l.Codigomun.TakeWhile(x => x != null).Count());
             Assert.Equal("Yauco", l.Codigomun[75]);
         }

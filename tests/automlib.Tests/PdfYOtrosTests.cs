@@ -75,6 +75,7 @@ namespace automlib.Tests
             Pdfescritor pdf = new Pdfescritor();
             Assert.Equal(@"a\361o \(1\)", pdf.limpiadorcaracteres("año (1)"));
             Assert.Equal(new[] { @"\351", null }, pdf.limpiadorcaracteres(new[] { "é", null }));
+            Assert.Equal(@"Men\372 \301\311\315\323\332", pdf.limpiadorcaracteres("Menú ÁÉÍÓÚ"));
         }
 
         [Fact]
@@ -82,7 +83,9 @@ namespace automlib.Tests
         {
             Classproductordepdf p = new Classproductordepdf();
             File.Delete("myPDF.pdf");
-            Assert.Equal("(Hola) TJ\n", p.textopdf("Hola"));
+            Assert.Equal("(Hola) Tj\n", p.textopdf("Hola"));
+            p.FileSalidaOput = "salida.pdf";
+            Assert.Equal("salida.pdf", p.FileSalidaOput);
             Assert.StartsWith("  obj\n<<", p.Dicionariopdf());
             Assert.Contains("/Width 52\n", p.Dicionariopdf());
             Assert.EndsWith(">>\nendobj\n", p.Dicionariopdf());
